@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class speedToggleButton : MonoBehaviour {
+	public void OnMouseDown() {
+		((updateVisual)GameObject.FindWithTag("visPanel").GetComponent(typeof(updateVisual))).toggleSpeed();
+	}
+}
