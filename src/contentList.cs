@@ -157,6 +157,10 @@ public partial class contentList : MonoBehaviour {
 
 	}
 	
+	public void changeAlpha(GameObject button, float alpha) {
+		((CanvasRenderer)button.GetComponent(typeof(CanvasRenderer))).SetAlpha(alpha);
+	}
+	
 	/// <summary>
 	/// The argument is a screen number key, not a hash; there is no range check, so a number
 	/// outside 1 to lastIndex fails at the first lookup.
