@@ -22,9 +22,8 @@ public class updateVisual : MonoBehaviour {
         viewToggle = GameObject.FindWithTag("viewToggle");
 		speedToggle = GameObject.FindWithTag("speedToggle");
 		
-		// Starts as true although the face camera is current, so the first toggle selects the face
-		// camera again and labels it face view.
-		selectedTopDown = true;
+		// Starts as false, as the face camera is current, so the first toggle selects the top camera.
+		selectedTopDown = false;
 		selectedPlay = true;
 		
 		// SelectCamera disables this camera first, so it must point at a real camera before any

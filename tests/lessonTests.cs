@@ -116,6 +116,19 @@ public class lessonTests {
 	}
 
 	[Fact]
+	public void theViewToggleSwitchesToTheTopCameraAndBack() {
+		run("view");
+		Assert.True(scene.find("topDown").camera.enabled);
+		Assert.False(scene.find("moonFace").camera.enabled);
+		Assert.Equal("top view", text("viewToggle"));
+
+		run("view");
+		Assert.False(scene.find("topDown").camera.enabled);
+		Assert.True(scene.find("moonFace").camera.enabled);
+		Assert.Equal("face view", text("viewToggle"));
+	}
+
+	[Fact]
 	public void eachScreenShowsOnlyItsPanelsAndKeepsTheTitle() {
 		run("next", "next");
 		Assert.Equal("Phases Visual", text("titleText"));
