@@ -135,7 +135,10 @@ public class lessonScene {
 		return show();
 	}
 
-	string text(string name) {
+	/// <summary>
+	/// The text of the object of that name, shown or hidden.
+	/// </summary>
+	public string text(string name) {
 		return ((Text)find(name).GetComponent(typeof(Text))).text;
 	}
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // The stand-in's scene is global, as Unity's is, so the tests take turns.
@@ -23,10 +22,6 @@ public class lessonTests {
 		return (contentList)scene.find("contentCanvas").GetComponent(typeof(contentList));
 	}
 
-	string text(string name) {
-		return ((Text)scene.find(name).GetComponent(typeof(Text))).text;
-	}
-
 	float[] alphas() {
 		return Array.ConvertAll(new[] { "firstButton", "previousButton", "nextButton", "lastButton" },
 			name => ((CanvasRenderer)scene.find(name).GetComponent(typeof(CanvasRenderer))).GetAlpha());
@@ -45,8 +40,8 @@ public class lessonTests {
 	[Fact]
 	public void openingShowsScreenOneWithFirstAndPreviousDimmed() {
 		Assert.Equal(1, content().contentIndex);
-		Assert.Equal("Lunar Phase", text("titleText"));
-		Assert.StartsWith("The lunar phase or phase of the moon", text("contentText"));
+		Assert.Equal("Lunar Phase", scene.text("titleText"));
+		Assert.StartsWith("The lunar phase or phase of the moon", scene.text("contentText"));
 		Assert.Equal(new[] { 0.2f, 0.2f, 1f, 1f }, alphas());
 	}
 
@@ -54,11 +49,11 @@ public class lessonTests {
 	public void nextAndPreviousStepThroughTheEightScreensAndStopAtTheEnds() {
 		run("next", "next", "next", "next", "next", "next", "next", "next");
 		Assert.Equal(8, content().contentIndex);
-		Assert.Equal("Creative Commons Deed", text("titleText"));
+		Assert.Equal("Creative Commons Deed", scene.text("titleText"));
 		Assert.Equal(new[] { 1f, 1f, 0.2f, 0.2f }, alphas());
 
 		run("previous", "previous", "previous");
-		Assert.Equal("Calculating Phase", text("titleText"));
+		Assert.Equal("Calculating Phase", scene.text("titleText"));
 		Assert.Equal(new[] { 1f, 1f, 1f, 1f }, alphas());
 
 		run("previous", "previous", "previous", "previous", "previous");
@@ -69,25 +64,25 @@ public class lessonTests {
 	[Fact]
 	public void lastAndFirstJumpToTheEnds() {
 		run("last");
-		Assert.Equal("Creative Commons Deed", text("titleText"));
+		Assert.Equal("Creative Commons Deed", scene.text("titleText"));
 		Assert.Equal(new[] { 1f, 1f, 0.2f, 0.2f }, alphas());
 
 		run("first");
-		Assert.Equal("Lunar Phase", text("titleText"));
+		Assert.Equal("Lunar Phase", scene.text("titleText"));
 		Assert.Equal(new[] { 0.2f, 0.2f, 1f, 1f }, alphas());
 	}
 
 	[Fact]
 	public void eachAnswerOfTheKnowledgeCheckShowsItsFeedback() {
 		run("next", "next", "next");
-		Assert.Equal("Knowledge Check", text("titleText"));
+		Assert.Equal("Knowledge Check", scene.text("titleText"));
 		string[] answers = { "A", "B", "C", "D" };
 		for (int option = 1; option <= 4; option++) {
 			run(answers[option - 1]);
-			Assert.Equal((string)content().multipleChoiceFeedbackHash[option], text("feedbackText"));
+			Assert.Equal((string)content().multipleChoiceFeedbackHash[option], scene.text("feedbackText"));
 		}
 		run("C");
-		Assert.StartsWith("Yes!", text("feedbackText"));
+		Assert.StartsWith("Yes!", scene.text("feedbackText"));
 	}
 
 	[Fact]
@@ -103,13 +98,13 @@ public class lessonTests {
 	[Fact]
 	public void theSpeedTogglePausesAndResumesTheAnimation() {
 		run("speed", "wait 1");
-		Assert.Equal(">", text("speedToggle"));
+		Assert.Equal(">", scene.text("speedToggle"));
 		near(new Vector3(10, 0, 0), position("moon"));
 		near(new Vector3(7, 0, 0), position("moonFace"));
 		near(new Vector3(0, 0, 1), scene.find("earth").transform.rotation * new Vector3(0, 0, 1));
 
 		run("speed", "wait 0.125");
-		Assert.Equal("||", text("speedToggle"));
+		Assert.Equal("||", scene.text("speedToggle"));
 		Assert.True(position("moon").z > 0.5f);
 		Assert.True(position("moonFace").z > 0.3f);
 		near(new Vector3(1, 0, 0), scene.find("earth").transform.rotation * new Vector3(0, 0, 1));
@@ -120,35 +115,35 @@ public class lessonTests {
 		run("view");
 		Assert.True(scene.find("topDown").camera.enabled);
 		Assert.False(scene.find("moonFace").camera.enabled);
-		Assert.Equal("top view", text("viewToggle"));
+		Assert.Equal("top view", scene.text("viewToggle"));
 
 		run("view");
 		Assert.False(scene.find("topDown").camera.enabled);
 		Assert.True(scene.find("moonFace").camera.enabled);
-		Assert.Equal("face view", text("viewToggle"));
+		Assert.Equal("face view", scene.text("viewToggle"));
 	}
 
 	[Fact]
 	public void eachScreenShowsOnlyItsPanelsAndKeepsTheTitle() {
 		run("next", "next");
-		Assert.Equal("Phases Visual", text("titleText"));
+		Assert.Equal("Phases Visual", scene.text("titleText"));
 		Assert.False(scene.find("contentBackground").activeInHierarchy);
 		Assert.False(scene.find("contentMultipleChoice").activeInHierarchy);
 
 		run("next");
 		Assert.True(scene.find("contentBackground").activeInHierarchy);
 		Assert.True(scene.find("contentMultipleChoice").activeInHierarchy);
-		Assert.Equal("", text("contentText"));
+		Assert.Equal("", scene.text("contentText"));
 
 		run("next");
 		Assert.True(scene.find("contentBackground").activeInHierarchy);
 		Assert.False(scene.find("contentMultipleChoice").activeInHierarchy);
-		Assert.StartsWith("The approximate age of the moon", text("contentText"));
+		Assert.StartsWith("The approximate age of the moon", scene.text("contentText"));
 	}
 
 	[Fact]
 	public void anAnswerCantBeClickedOffTheKnowledgeCheck() {
 		Assert.Equal("buttonResponseC is hidden, so it can't be clicked", scene.command("C"));
-		Assert.Equal("", text("feedbackText"));
+		Assert.Equal("", scene.text("feedbackText"));
 	}
 }
