@@ -147,6 +147,13 @@ public class lessonScene {
 	}
 
 	/// <summary>
+	/// The way the Earth's front (0,0,1) faces now, as the Earth turns.
+	/// </summary>
+	public Vector3 earthFront() {
+		return find("earth").transform.rotation * new Vector3(0, 0, 1);
+	}
+
+	/// <summary>
 	/// What the screen shows, in a few lines.
 	/// </summary>
 	public string show() {
@@ -163,7 +170,7 @@ public class lessonScene {
 			+ ", next " + alpha("nextButton") + ", last " + alpha("lastButton") + "\n";
 		lines += "camera: " + (find("topDown").camera.enabled ? "topDown " : "") + (find("moonFace").camera.enabled ? "moonFace " : "")
 			+ "| view toggle: " + text("viewToggle") + " | speed toggle: " + text("speedToggle") + "\n";
-		Vector3 front = find("earth").transform.rotation * new Vector3(0, 0, 1);
+		Vector3 front = earthFront();
 		double turn = (Math.Atan2(front.x, front.z) * 180 / Math.PI + 360) % 360;
 		return lines + "moon at " + find("moon").transform.position + "; earth turned " + turn.ToString("F1", CultureInfo.InvariantCulture) + " degrees";
 	}

@@ -92,7 +92,7 @@ public class lessonTests {
 		float cos = (float)Math.Cos(3 * Math.PI / 180), sin = (float)Math.Sin(3 * Math.PI / 180);
 		near(new Vector3(10 * cos, 0, 10 * sin), position("moon"));
 		near(new Vector3(7 * cos, 0, 7 * sin), position("moonFace"));
-		near(new Vector3(1, 0, 0), scene.find("earth").transform.rotation * new Vector3(0, 0, 1));
+		near(new Vector3(1, 0, 0), scene.earthFront());
 	}
 
 	[Fact]
@@ -101,13 +101,13 @@ public class lessonTests {
 		Assert.Equal(">", scene.text("speedToggle"));
 		near(new Vector3(10, 0, 0), position("moon"));
 		near(new Vector3(7, 0, 0), position("moonFace"));
-		near(new Vector3(0, 0, 1), scene.find("earth").transform.rotation * new Vector3(0, 0, 1));
+		near(new Vector3(0, 0, 1), scene.earthFront());
 
 		run("speed", "wait 0.125");
 		Assert.Equal("||", scene.text("speedToggle"));
 		Assert.True(position("moon").z > 0.5f);
 		Assert.True(position("moonFace").z > 0.3f);
-		near(new Vector3(1, 0, 0), scene.find("earth").transform.rotation * new Vector3(0, 0, 1));
+		near(new Vector3(1, 0, 0), scene.earthFront());
 	}
 
 	[Fact]
