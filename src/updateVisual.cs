@@ -70,7 +70,7 @@ public class updateVisual : MonoBehaviour {
     public void SelectCamera(Camera myCamera) {
         // The old camera is disabled before the new one is enabled; selecting the current camera
         // leaves it enabled.
-        currentCamera.enabled = !true;
+        currentCamera.enabled = false;
         myCamera.enabled = true;
         currentCamera = myCamera;
     }	
