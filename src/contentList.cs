@@ -162,12 +162,12 @@ public partial class contentList : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The argument is a screen number key, not a hash; there is no range check, so a number
+	/// The argument is a screen number; there is no range check, so a number
 	/// outside 1 to lastIndex fails at the first lookup.
 	/// </summary>
-	public void gotoAndStop(int newHash) {
+	public void gotoAndStop(int newIndex) {
 		
-		contentIndex = newHash;
+		contentIndex = newIndex;
 		
 		// Panels are toggled before the text is written, and the text target is looked up by tag,
 		// which finds only active objects.
