@@ -193,9 +193,8 @@ public partial class contentList : MonoBehaviour {
 	}
 		
 	public void previousContent() {
-		// Compares against a literal 1 rather than firstIndex; the two agree only while Start
-		// keeps firstIndex at 1.
-		if (contentIndex > 1) {
+		// Stops at firstIndex, so Previous on screen 1 does nothing.
+		if (contentIndex > firstIndex) {
 			gotoAndStop(contentIndex - 1);
 		}		
 	}
