@@ -199,13 +199,10 @@ public partial class contentList : MonoBehaviour {
 		}		
 	}
 	
-	/// <summary>
-	/// Despite the names, true shows the panel and false hides it.
-	/// </summary>
-	public void updateGUI(bool hideShowContent, bool hideShowMultipleChoice) {
+	public void updateGUI(bool showContent, bool showMultipleChoice) {
 	
-		contentBackground.SetActive(hideShowContent);
-		contentMultipleChoice.SetActive(hideShowMultipleChoice);
+		contentBackground.SetActive(showContent);
+		contentMultipleChoice.SetActive(showMultipleChoice);
 		
 	}
 	
