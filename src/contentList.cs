@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections;
 
-public partial class contentList : MonoBehaviour {
+public class contentList : MonoBehaviour {
 	/// <summary>
 	/// Screen number currently shown; screens are numbered from 1, not 0.
 	/// </summary>
